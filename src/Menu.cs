@@ -170,7 +170,7 @@ public class Menu : MonoBehaviour {
 				}
 		 
 		if(GUI.Button(new Rect(Screen.width/1.2f,Screen.height/2.1f,Screen.width/8f,Screen.height/8f),share,mySkin.customStyles[6]))
-			Application.OpenURL("http://www.facebook.com/sharer.php?u='https://play.google.com/store/apps/details?id=com.quadetix.jungle'");
+			Application.OpenURL("http://www.facebook.com/sharer.php?u=" + Uri.EscapeDataString("https://play.google.com/store/apps/details?id=com.quadetix.jungle"));
 	
 		if(GUI.Button(new Rect(Screen.width/1.2f,Screen.height/1.5f,Screen.width/8f,Screen.height/8f),addmore,mySkin.customStyles[7]))
 			Application.OpenURL("https://play.google.com/store/search?q=talbefen");

@@ -246,7 +246,7 @@ public class Menu1 : UnityEngine.MonoBehaviour
 				{
 					GoogleAnalyticsV3.instance.LogEvent("Wild Animal Hunting", "Main Menu", "Share Button", (long)1);
 				}
-				UnityEngine.Application.OpenURL("http://www.facebook.com/sharer.php?u='https://play.google.com/store/apps/details?id=com.quadetix.wild");
+				UnityEngine.Application.OpenURL("http://www.facebook.com/sharer.php?u=" + System.Uri.EscapeDataString("https://play.google.com/store/apps/details?id=com.quadetix.wild"));
 			}
 		}
 		else

@@ -81,7 +81,7 @@ public class Menu1Tests : SceneTest
 		Assert.Contains("[engine] open URL https://play.google.com/store/apps/developer?id=", Printed);
 		Click("share");
 		Assert.Contains("/ Main Menu / Share Button / 1", Printed);
-		Assert.Contains("[engine] open URL http://www.facebook.com/sharer.php?u=", Printed);
+		Assert.Contains("[engine] open URL http://www.facebook.com/sharer.php?u=https%3A%2F%2Fplay.google.com%2Fstore%2Fapps%2Fdetails%3Fid%3Dcom.quadetix.wild", Printed);
 		Application.platform = RuntimePlatform.WindowsEditor;
 		Click("moreApps");
 		Assert.Equal(2, Count("MoreApps Button"));
