@@ -63,13 +63,13 @@ public class Menu1 : UnityEngine.MonoBehaviour
 	{
 		// Screen size is read once here, so every layout rect in OnGUI scales to the size at
 		// construction and does not follow later resolution or orientation changes.
-		this.SW = (float)UnityEngine.Screen.width;
-		this.SH = (float)UnityEngine.Screen.height;
+		this.SW = UnityEngine.Screen.width;
+		this.SH = UnityEngine.Screen.height;
 		this.istexTryMe = true;
 		this.closeDialog = true;
 		// Square of side 25.6% of screen height in the bottom-left corner; at height 720 that is
 		// about 184 px, placed at y about 536.
-		this.rectTryMe = new UnityEngine.Rect((float)0, (float)UnityEngine.Screen.height - (float)UnityEngine.Screen.height * 0.256f, (float)UnityEngine.Screen.height * 0.256f, (float)UnityEngine.Screen.height * 0.256f);
+		this.rectTryMe = new UnityEngine.Rect(0, UnityEngine.Screen.height - UnityEngine.Screen.height * 0.256f, UnityEngine.Screen.height * 0.256f, UnityEngine.Screen.height * 0.256f);
 		
 	}
 
@@ -86,9 +86,9 @@ public class Menu1 : UnityEngine.MonoBehaviour
 			GoogleAnalyticsV3.instance.LogScreen("Main Menu");
 		}
 		// After 2 seconds, ads_ftn stores Load = 1 in PlayerPrefs.
-		base.Invoke("ads_ftn", (float)2);
+		base.Invoke("ads_ftn", 2f);
 		// Resets time to normal speed in case timeScale was left at another value.
-		UnityEngine.Time.timeScale = (float)1;
+		UnityEngine.Time.timeScale = 1f;
 		// Any stored value other than "False", including a missing key, becomes "True", so later
 		// code sees only these two strings.
 		if (UnityEngine.PlayerPrefs.GetString("MusicOn") == "False")
@@ -140,7 +140,7 @@ public class Menu1 : UnityEngine.MonoBehaviour
 		bool flag2 = UnityEngine.PlayerPrefs.GetString("MusicOn") == "False";
 		if (flag2)
 		{
-			UnityEngine.AudioListener.volume = (float)0;
+			UnityEngine.AudioListener.volume = 0f;
 		}
 	}
 
@@ -170,7 +170,7 @@ public class Menu1 : UnityEngine.MonoBehaviour
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(this.SW * 0.6f, this.SH * 0.28f, this.SW * 0.09f, this.SH * 0.13f), this.musicOffText, this.mySkin.customStyles[0]))
 				{
 					// The click sound plays only when switching on, at twice normal volume scale.
-					this.audio.PlayOneShot(this.buttonClick, (float)2);
+					this.audio.PlayOneShot(this.buttonClick, 2f);
 					UnityEngine.PlayerPrefs.SetString("MusicOn", "True");
 					UnityEngine.PlayerPrefs.Save();
 				}
@@ -188,7 +188,7 @@ public class Menu1 : UnityEngine.MonoBehaviour
 
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(this.SW * 0.6f, this.SH * 0.58f, this.SW * 0.09f, this.SH * 0.13f), this.texSoundOff, this.mySkin.customStyles[0]))
 				{
-					this.audio.PlayOneShot(this.buttonClick, (float)2);
+					this.audio.PlayOneShot(this.buttonClick, 2f);
 					UnityEngine.PlayerPrefs.SetString("SoundOn", "True");
 					UnityEngine.PlayerPrefs.Save();
 				}
@@ -214,7 +214,7 @@ public class Menu1 : UnityEngine.MonoBehaviour
 
 				if (GoogleAnalyticsV3.instance)
 				{
-					GoogleAnalyticsV3.instance.LogEvent("Wild Animal Hunting", "Main Menu", "Play Level Button", (long)1);
+					GoogleAnalyticsV3.instance.LogEvent("Wild Animal Hunting", "Main Menu", "Play Level Button", 1);
 				}
 
 				// The coroutine only starts the activity indicator before the level load below
@@ -229,7 +229,7 @@ public class Menu1 : UnityEngine.MonoBehaviour
 
 				if (GoogleAnalyticsV3.instance)
 				{
-					GoogleAnalyticsV3.instance.LogEvent("Wild Animal Hunting", "Main Menu", "MoreApps Button", (long)1);
+					GoogleAnalyticsV3.instance.LogEvent("Wild Animal Hunting", "Main Menu", "MoreApps Button", 1);
 				}
 				if (UnityEngine.Application.platform != UnityEngine.RuntimePlatform.WindowsEditor)
 					{
@@ -244,7 +244,7 @@ public class Menu1 : UnityEngine.MonoBehaviour
 
 				if (GoogleAnalyticsV3.instance)
 				{
-					GoogleAnalyticsV3.instance.LogEvent("Wild Animal Hunting", "Main Menu", "Share Button", (long)1);
+					GoogleAnalyticsV3.instance.LogEvent("Wild Animal Hunting", "Main Menu", "Share Button", 1);
 				}
 				UnityEngine.Application.OpenURL("http://www.facebook.com/sharer.php?u=" + System.Uri.EscapeDataString("https://play.google.com/store/apps/details?id=com.quadetix.wild"));
 			}
@@ -285,7 +285,7 @@ public class Menu1 : UnityEngine.MonoBehaviour
 	{
 		UnityEngine.Handheld.SetActivityIndicatorStyle(UnityEngine.AndroidActivityIndicatorStyle.Large);
 		UnityEngine.Handheld.StartActivityIndicator();
-		yield return new UnityEngine.WaitForSeconds((float)0);
+		yield return new UnityEngine.WaitForSeconds(0f);
 
 	}
 
