@@ -131,14 +131,12 @@ public class Menu1 : UnityEngine.MonoBehaviour
 		}
 		// Volume changes only for exactly "True" or "False"; any other value leaves the current
 		// volume.
-		bool flag = UnityEngine.PlayerPrefs.GetString("MusicOn") == "True";
-		if (flag)
+		if (UnityEngine.PlayerPrefs.GetString("MusicOn") == "True")
 		{
 			UnityEngine.AudioListener.volume = 1f;
 		}
 		// Only MusicOn drives the listener volume; SoundOn is stored but not read here.
-		bool flag2 = UnityEngine.PlayerPrefs.GetString("MusicOn") == "False";
-		if (flag2)
+		if (UnityEngine.PlayerPrefs.GetString("MusicOn") == "False")
 		{
 			UnityEngine.AudioListener.volume = 0f;
 		}
@@ -254,14 +252,12 @@ public class Menu1 : UnityEngine.MonoBehaviour
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(this.SW * 0.2f, this.SH * 0.2f, this.SW * 0.6f, this.SH * 0.6f), this.texQuit);
 			
 			// The texNo button quits the application.
-			bool flag3 = UnityEngine.GUI.Button(new UnityEngine.Rect(this.SW * 0.29f, this.SH * 0.618f, this.SW * 0.15f, this.SH * 0.07f), this.texNo, this.mySkin.customStyles[0]);
-			if (flag3)
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(this.SW * 0.29f, this.SH * 0.618f, this.SW * 0.15f, this.SH * 0.07f), this.texNo, this.mySkin.customStyles[0]))
 			{
 				UnityEngine.Application.Quit();
 			}
 			// The texYes button hides the quit dialog and returns to the menu.
-			bool flag4 = UnityEngine.GUI.Button(new UnityEngine.Rect(this.SW * 0.675f, this.SH * 0.618f, this.SW * 0.11f, this.SH * 0.07f), this.texYes, this.mySkin.customStyles[0]);
-			if (flag4)
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(this.SW * 0.675f, this.SH * 0.618f, this.SW * 0.11f, this.SH * 0.07f), this.texYes, this.mySkin.customStyles[0]))
 			{
 				Menu1.isQuit = false;
 			}
