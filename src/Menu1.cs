@@ -73,11 +73,6 @@ public class Menu1 : UnityEngine.MonoBehaviour
 		
 	}
 
-	static Menu1()
-	{
-		
-	}
-	
 	public virtual void Start()
 	{
 		if (GoogleAnalyticsV3.instance)
