@@ -181,7 +181,7 @@ public class Menu : MonoBehaviour {
 		public void LoadMyResources(){
 		soundPop= Resources.Load("pop up",typeof(Texture)) as Texture;
 
-		closebuttondialog= Resources.Load("close",typeof(Texture))as Texture;;
+		closebuttondialog= Resources.Load("close",typeof(Texture))as Texture;
 	
 	}
 
